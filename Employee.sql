@@ -1,0 +1,1 @@
+CREATE TABLE Employee (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Password TEXT, Department TEXT, Position TEXT);
